@@ -24,16 +24,14 @@ public static class StaffManagementDbContextModelCreatingExtensions
             StaffManagementDbProperties.DbSchema
         );
 
-        // A caller can alter these options, but the mappings below read
-        // StaffManagementDbProperties directly, so those changes do not affect table names or
-        // schema.
+        // A caller can alter these options; the mappings below take their table prefix and schema.
         optionsAction?.Invoke(options);
 
         builder.Entity<DepartmentCategory>(b =>
         {
             // The table name is the prefix followed by the plural entity name. With an empty
             // prefix the table is named just DepartmentCategories.
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "DepartmentCategories", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "DepartmentCategories", options.Schema);
             // Applies the framework conventions for its base entity properties, such as audit and
             // concurrency columns. Every entity below needs this call too.
             b.ConfigureByConvention();
@@ -41,62 +39,62 @@ public static class StaffManagementDbContextModelCreatingExtensions
 
         builder.Entity<Education>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "Educations", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "Educations", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<DepartmentInfo>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "DepartmentInfos", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "DepartmentInfos", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<StaffCategory>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "StaffCategories", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "StaffCategories", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<PostInfo>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "PostInfos", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "PostInfos", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<WorkArea>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "WorkAreas", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "WorkAreas", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<TeamInfo>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "TeamInfos", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "TeamInfos", options.Schema);
             b.ConfigureByConvention();
         });
 
         // Renaming a table here changes the database model and needs a migration to match.
         builder.Entity<StaffInfo>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "StaffInfos", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "StaffInfos", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<StaffInOutRecord>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "StaffInOutRecords", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "StaffInOutRecords", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<CompanyInfo>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "CompanyInfos", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "CompanyInfos", options.Schema);
             b.ConfigureByConvention();
         });
 
         builder.Entity<HasCardCategory>(b =>
         {
-            b.ToTable(StaffManagementDbProperties.DbTablePrefix + "HasCardCategories", StaffManagementDbProperties.DbSchema);
+            b.ToTable(options.TablePrefix + "HasCardCategories", options.Schema);
             b.ConfigureByConvention();
         });
 

@@ -1,0 +1,11 @@
+using System;
+using Volo.Abp.Domain.Entities;
+
+namespace Zalvotia.Ics.StaffManagement.BaseInfo;
+
+/// <summary>
+/// The company.
+/// </summary>
+public class CompanyInfo : AggregateRoot<Guid>
+{
+}
