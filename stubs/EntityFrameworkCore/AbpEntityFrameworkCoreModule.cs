@@ -95,10 +95,10 @@ public static class AbpEfCoreServiceCollectionExtensions
         Action<AbpDbContextRegistrationOptions>? optionsBuilder = null)
         where TDbContext : AbpDbContext<TDbContext>
     {
+        var name = typeof(TDbContext).GetCustomAttribute<ConnectionStringNameAttribute>()?.Name;
         services.AddScoped(serviceProvider =>
         {
             var configuration = serviceProvider.GetRequiredService<IConfiguration>();
-            var name = typeof(TDbContext).GetCustomAttribute<ConnectionStringNameAttribute>()?.Name;
             var connectionString = name == null ? null : configuration.GetConnectionString(name);
             if (string.IsNullOrEmpty(connectionString))
             {
