@@ -6,8 +6,8 @@ using Volo.Abp.EntityFrameworkCore;
 namespace Zalvotia.Ics.StaffManagement.EntityFrameworkCore;
 
 /// <summary>
-/// The context reads the connection string named StaffManagement, so the host configuration must
-/// define that name.
+/// The context reads the connection string named StaffManagement, and the default connection string
+/// where the host configuration does not define that name.
 /// </summary>
 [ConnectionStringName("StaffManagement")]
 public class StaffManagementDbContext : AbpDbContext<StaffManagementDbContext>, IStaffManagementDbContext
